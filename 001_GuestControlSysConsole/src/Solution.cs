@@ -1,0 +1,38 @@
+using System.IO;
+using System.Linq;
+
+namespace GuestControlSys_Console
+{
+    public static class Solution
+    {
+        public static Guest SearchById(string input)
+        {
+            // The path is relative to the working directory, and the file is reloaded on every
+            // search.
+            var guests = Guest.LoadFromJson("../../../data/guests.json");
+
+            // int.Parse throws on non-numeric input, and Find returns null when no guest matches.
+            return guests.Find(g => g.Id == int.Parse(input));
+
+        }
+
+        // Retrieves the total number of guests from the file, adds to it,
+        // then writes the updated number to the file
+        public static string FileWrite()
+        {
+            // The file is read before the writer opens, because opening a StreamWriter truncates
+            // the file.
+            var Reader = File.ReadAllText("../../../data/Reporting/numOfGuests.txt");
+            var Writer = new StreamWriter("../../../data/Reporting/numOfGuests.txt");
+
+            // int.Parse throws unless the file holds a single integer, surrounding whitespace
+            // allowed.
+            int numOfGuests = int.Parse(Reader) + 11;
+
+            Writer.Write(numOfGuests);
+            Writer.Close();
+
+            return "Guest number updated";
+        }
+    }
+}
