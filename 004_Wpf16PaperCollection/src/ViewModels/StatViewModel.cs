@@ -1,0 +1,9 @@
+namespace Wpf16_PaperCollection.ViewModels
+{
+    /// <summary>
+    /// The data context of StatPage, which binds nothing yet.
+    /// </summary>
+    public class StatViewModel
+    {
+    }
+}
