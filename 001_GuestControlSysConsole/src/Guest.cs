@@ -35,6 +35,15 @@ namespace GuestControlSys_Console
             get { return enterDate; }
         }
 
+        // System.Text.Json and CsvHelper both fill a guest through these parameters, by name.
+        public Guest(int id, string name, string cardNum, DateTime enterDate)
+        {
+            this.id = id;
+            this.name = name;
+            this.cardNum = cardNum;
+            this.enterDate = enterDate;
+        }
+
         public static List<Guest> LoadFromJson(string FileName)
         {
 
