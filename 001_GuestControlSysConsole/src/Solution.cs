@@ -11,8 +11,8 @@ namespace GuestControlSys_Console
             // search.
             var guests = Guest.LoadFromJson("../../../data/guests.json");
 
-            // int.Parse throws on non-numeric input, and Find returns null when no guest matches.
-            return guests.Find(g => g.Id == int.Parse(input));
+            // Non-numeric input matches no guest, and Find returns null when no guest matches.
+            return guests.Find(g => int.TryParse(input, out int id) && g.Id == id);
 
         }
 
@@ -23,11 +23,11 @@ namespace GuestControlSys_Console
             // The file is read before the writer opens, because opening a StreamWriter truncates
             // the file.
             var Reader = File.ReadAllText("../../../data/Reporting/numOfGuests.txt");
-            var Writer = new StreamWriter("../../../data/Reporting/numOfGuests.txt");
 
             // int.Parse throws unless the file holds a single integer, surrounding whitespace
-            // allowed.
+            // allowed, so it runs before the writer truncates the file.
             int numOfGuests = int.Parse(Reader) + 11;
+            var Writer = new StreamWriter("../../../data/Reporting/numOfGuests.txt");
 
             Writer.Write(numOfGuests);
             Writer.Close();

@@ -31,6 +31,7 @@ namespace GuestControlSys_Console.Tests
             Assert.Equal("123456AB", guest.CardNum);
             Assert.Equal(new DateTime(2024, 3, 4, 8, 15, 0), guest.EnterDate);
             Assert.Null(Solution.SearchById("8"));
+            Assert.Null(Solution.SearchById("123456AB"));
         }
 
         [Fact]
