@@ -52,7 +52,8 @@ namespace GuestControlSys_Console
         public static List<Guest> LoadFromCSV(string FileName)
         {
             var Result = new List<Guest>();
-            var Reader = new StreamReader(FileName);
+            // A row that fails to parse throws, and using still closes the file.
+            using var Reader = new StreamReader(FileName);
 
             Reader.ReadLine(); //skip header
 
