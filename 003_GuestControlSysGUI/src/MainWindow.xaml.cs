@@ -38,9 +38,10 @@ namespace GuestControlSys_GUI
             context = AppContext.GetContext();
             context.Guests.Load();
             // The grid binds to the context's Local view, so adding to or removing from this
-            // collection makes the context track an insert or delete for SaveChanges. GuestsList
-            // raises no change notification, so it must be assigned only here.
+            // collection makes the context track an insert or delete for SaveChanges. The grid is
+            // bound since DataContext was set, so it is told that GuestsList has changed.
             GuestsList = context.Guests.Local.ToObservableCollection();
+            OnPropertyChanged("GuestsList");
         }
 
         private void exited_BTN_Click(object sender, RoutedEventArgs e)
