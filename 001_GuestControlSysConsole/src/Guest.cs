@@ -51,10 +51,8 @@ namespace GuestControlSys_Console
             string jsonString = File.ReadAllText(FileName);
 
             // Parse the array of objects
-            var guest = JsonSerializer.Deserialize<List<Guest>>(jsonString);
-
             // Null if the JSON text is the literal null.
-            return guest;
+            return JsonSerializer.Deserialize<List<Guest>>(jsonString);
 
         }
 
@@ -62,8 +60,7 @@ namespace GuestControlSys_Console
         public static List<Guest> LoadFromCSV(string FileName)
         {
 
-            string FilePath = $"{FileName}";
-            using var reader = new StreamReader(FilePath);
+            using var reader = new StreamReader(FileName);
             // InvariantCulture makes numbers and dates parse the same way whatever the machine's
             // locale.
             using var csv = new CsvReader(reader, CultureInfo.InvariantCulture);

@@ -22,11 +22,11 @@ namespace GuestControlSys_Console
         {
             // The file is read before the writer opens, because opening a StreamWriter truncates
             // the file.
-            var Reader = File.ReadAllText("../../../data/Reporting/numOfGuests.txt");
+            var StoredNumber = File.ReadAllText("../../../data/Reporting/numOfGuests.txt");
 
             // int.Parse throws unless the file holds a single integer, surrounding whitespace
             // allowed, so it runs before the writer truncates the file.
-            int numOfGuests = int.Parse(Reader) + 11;
+            int numOfGuests = int.Parse(StoredNumber) + 11;
             var Writer = new StreamWriter("../../../data/Reporting/numOfGuests.txt");
 
             Writer.Write(numOfGuests);
