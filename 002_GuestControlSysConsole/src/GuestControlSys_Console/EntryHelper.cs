@@ -1,7 +1,3 @@
-using System.ComponentModel.DataAnnotations;
-using System.Numerics;
-
-
 namespace GuestControlSys_Console
 {
     /// <summary>

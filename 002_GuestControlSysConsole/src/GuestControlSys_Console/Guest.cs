@@ -66,8 +66,6 @@ namespace GuestControlSys_Console
                     Result.Add(new Guest(int.Parse(Data[0]), Data[1], Data[2], DateTime.Parse(Data[3])));
             }
 
-            Reader.Close();
-
             return Result;
         }
     }

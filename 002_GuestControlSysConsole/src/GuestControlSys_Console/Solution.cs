@@ -59,7 +59,7 @@ namespace GuestControlSys_Console
 
                 return "Fájl létrehozva!";
             }
-            catch (Exception E)
+            catch (Exception)
             {
                 return "Hiba! Fájl írása sikertelen!";
             }
