@@ -82,7 +82,7 @@ namespace GuestControlSys_GUI
             }
 
             // For example, "123456AB" passes, but "12345678" and "123456A" fail.
-            if (NewGuest.CardNum == null || NewGuest?.CardNum.Length != 8 ||             // Ha a kártyaszám null, hossza nem 8, vagy az első 6 karakter nem szám, vagy a
+            if (NewGuest.CardNum == null || NewGuest.CardNum.Length != 8 ||             // Ha a kártyaszám null, hossza nem 8, vagy az első 6 karakter nem szám, vagy a
                 !(int.TryParse(NewGuest.CardNum.Substring(0,6), NumberStyles.None, null, out int result)) ||     // 7. vagy 8. karakter számjegy, akkor hiba.
                 Char.IsDigit(NewGuest.CardNum[6]) || Char.IsDigit(NewGuest.CardNum[7]))
             {
