@@ -1,4 +1,3 @@
-using System.Reflection.Metadata;
 using System.Windows;
 using System.Windows.Controls;
 using Wpf16_PaperCollection.Pages;
