@@ -12,7 +12,8 @@ namespace GuestControlSys_Console
             var guests = Guest.LoadFromJson("../../../data/guests.json");
 
             // Non-numeric input matches no guest, and Find returns null when no guest matches.
-            return guests.Find(g => int.TryParse(input, out int id) && g.Id == id);
+            bool isNumber = int.TryParse(input, out int id);
+            return guests.Find(g => isNumber && g.Id == id);
 
         }
 
